@@ -1,0 +1,24 @@
+namespace Common.Core.ImageRecorders
+{
+    /// <summary>
+    /// Covers a picture's local and public paths and its upload by FTP.
+    /// </summary>
+    public interface IImageLocalRecorder
+    {
+        string GetLocalPathFile();
+        string GetPublicPathFile();
+        /// <summary>
+        /// Creat local picture directories
+        /// </summary>
+        void CreateLocalPath();
+
+        void SaveFileByFtpFromRemote();
+
+        void SaveFileByFtp(byte[] filedata);
+
+        /// <summary>
+        /// The parameter holds the file content as a Base64 string.
+        /// </summary>
+        void SaveFilevByFtpFromBase64(string base64String);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.Datas.CollectionFactories.Activities
+{
+    public interface IActivityFactory
+    {
+        /// <summary>
+        /// Returns a new ActivityData record.
+        /// </summary>
+        ActivityData Create();
+    }
+}

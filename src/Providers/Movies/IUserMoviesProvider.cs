@@ -1,0 +1,27 @@
+using Common.SharedObject.Cinemas;
+using Common.SharedObject.Conversations;
+using System;
+using System.Collections.Generic;
+
+namespace Common.Providers.Movies
+{
+    public interface IUserMoviesProvider
+    {
+        /// <summary>
+        /// Each tuple pairs a string with the user's MovieLiked entry and the matching Cinema. All
+        /// five methods share this shape and the start/offset paging.
+        /// </summary>
+        IEnumerable<Tuple<string, MovieLiked, Cinema>> GetFavoritesMovies(string identifier,
+                                                    int start, int offset);
+        IEnumerable<Tuple<string, MovieLiked, Cinema>> GetMoviesToWatch(string identifier,
+                                                    int start, int offset);
+        IEnumerable<Tuple<string, MovieLiked, Cinema>> GetNotedMovies(string identifier,
+                                                    int start, int offset);
+
+        IEnumerable<Tuple<string, MovieLiked, Cinema>> GetLikedMovies(string identifier,
+                                                    int start, int offset);
+        IEnumerable<Tuple<string, MovieLiked, Cinema>> GetCommentedMovies(string identifier,
+                                                    int start, int offset);
+    }
+
+}

@@ -1,0 +1,12 @@
+namespace Common.Providers.Movies
+{
+    /// <summary>
+    /// Member names act as container keys for the scheduled providers.
+    /// </summary>
+    public enum MoviesScheduledProviderType
+    {
+        ThisWeek,
+        AlwaysProjected
+    }
+
+}
