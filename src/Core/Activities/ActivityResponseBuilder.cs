@@ -4,10 +4,6 @@ using System.Linq;
 using Common.Containers;
 using Common.Core.Activities.Models;
 using Common.Datas.CollectionFactories.Activities;
-using Common.HttpInterface.Directors.Movies;
-using Common.HttpInterface.Directors.UsersListenings;
-using Evrifen.Service.Utilities.Activities;
-using Evrifen.Service.Utilities.Directors;
 using Common.SharedObject.Cinemas;
 using Common.SharedObject.Conversations;
 using NLog;
@@ -76,7 +72,7 @@ namespace Common.Core.Activities
             // Unlike the movie lookup, FirstOrDefault takes the first user loader and ignores any
             // duplicates.
             var loader = ActivitiesBulkLoaders.FirstOrDefault(a => a.Type == ActivityEntityType.User);
-            if (loader == null) throw new ArgumentNullException($@"The {ActivityEntityType.Movie}'s bulk  must be provided.");
+            if (loader == null) throw new ArgumentNullException($@"The {ActivityEntityType.User}'s bulk  must be provided.");
             return loader;
         }
     }
