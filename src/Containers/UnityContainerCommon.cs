@@ -27,6 +27,8 @@ using Evrifen.Service.Utilities.Emails;
 using Evrifen.Service.Utilities.PhoneNumber;
 using System;
 using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 
 namespace Common.Containers
 {
@@ -57,6 +59,8 @@ namespace Common.Containers
         /// </summary>
         private static void RegisterTypes(IUnityContainer container)
         {
+            // The activity builders pin their logger through ResolvedParameter<NLog.ILogger>.
+            container.RegisterInstance<NLog.ILogger>(NLog.LogManager.GetLogger("Common"));
             container.RegisterType<IMovieDataReducer, MovieDataReducer>();
             container.RegisterType<IUserDataReducer, UserDataReducer>();
             // The InjectionConstructor pins which constructor Unity calls. Here that is the one

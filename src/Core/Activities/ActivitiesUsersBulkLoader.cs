@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Containers;
 using Common.Datas.CollectionFactories.Activities;
-using Common.HttpInterface.Directors.UsersListenings;
-using Evrifen.Service.Utilities.Directors;
 using Common.Providers.Users;
 using Common.SharedObject.Conversations;
 using Unity;

@@ -4,12 +4,11 @@ using System.Linq;
 using Common.Containers;
 using Common.Core.Activities.Models;
 using Common.Datas.CollectionFactories.Activities;
-using Common.HttpInterface.Directors.UsersListenings;
-using Evrifen.Service.Utilities.Reducers;
 using Common.SharedObject.Cinemas;
 using Common.SharedObject.Conversations;
 using NLog;
 using Unity;
+using Unity.Resolution;
 
 namespace Common.Core.Activities
 {

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Linq;
+using Common.Datas.CollectionFactories.Activities;
+
+namespace Common.Core.Activities
+{
+    /// <summary>
+    /// Collects the ids of the movies the activities are about.
+    /// </summary>
+    public class ActivitiesMovieIdsExtractor : IActivitiesEntityIdsExtractor
+    {
+        // methods.............
+        public IEnumerable<string> GetUserIds(IEnumerable<ActivityData> data) => data.OfType<IActivityMovie>().Select(a => a.MovieId);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.Core.Activities
+{
+    /// <summary>
+    /// Marks what a bulk loader returns.
+    /// </summary>
+    public interface IActivityEntityItem
+    {
+    }
+}

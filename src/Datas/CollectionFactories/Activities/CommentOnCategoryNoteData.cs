@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.Serialization;
+using Common.Core.Activities.Models;
+
+namespace Common.Datas.CollectionFactories.Activities
+{
+    [DataContract]
+    public class CommentOnCategoryNoteData : ActivityData, IActivityMovie
+    {
+        public CommentOnCategoryNoteData()
+        {
+            Type = ActivityModelType.CommentOnCategoryNote;
+        }
+
+        [DataMember]
+        public string MovieId { get; set; }
+
+        [DataMember]
+        public string CommentatorId { get; set; }
+
+        [DataMember]
+        public string CategoryNoterId { get; set; }
+
+        [DataMember]
+        public Guid CategoryNoteId { get; set; }
+
+        [DataMember]
+        public Guid CommentId { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.Serialization;
+using Common.Core.Activities.Models;
+
+namespace Common.Datas.CollectionFactories.Activities
+{
+    [DataContract]
+    public class ReactionOnCommentMovieData : ActivityData, IActivityMovie
+    {
+        public ReactionOnCommentMovieData()
+        {
+            Type = ActivityModelType.ReactionOnCommentMovie;
+        }
+
+        [DataMember]
+        public string MovieId { get; set; }
+
+        [DataMember]
+        public Guid CommentParentId { get; set; }
+
+        [DataMember]
+        public string CommentatorParentId { get; set; }
+
+        [DataMember]
+        public Guid ReactionId { get; set; }
+
+        [DataMember]
+        public string ReactionUserId { get; set; }
+    }
+}

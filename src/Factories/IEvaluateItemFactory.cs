@@ -1,0 +1,6 @@
+namespace Common.Factories
+{
+    public interface IEvaluateItemFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Factories
+{
+    public class RoleLikedFactory : IRoleLikedFactory
+    {
+    }
+}

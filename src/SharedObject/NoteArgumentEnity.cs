@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Common.SharedObject
+{
+    [DataContract]
+    public class NoteArgumentEnity
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Updaters.Activities
+{
+    public interface ICommentOnCategoryNoteUpdater
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.Updaters.Comments
+{
+    public enum EntityCommentHandlerType
+    {
+        Movie,
+        Person,
+        Series
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Updaters.Comments
+{
+    public interface IEntityCommentHandler
+    {
+    }
+}

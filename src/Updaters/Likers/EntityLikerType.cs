@@ -1,0 +1,9 @@
+namespace Common.Updaters.Likers
+{
+    public enum EntityLikerType
+    {
+        Movie,
+        Person,
+        Series
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Updaters.Likers
+{
+    public interface IEntityLiker
+    {
+    }
+}

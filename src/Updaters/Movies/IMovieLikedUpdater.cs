@@ -1,0 +1,6 @@
+namespace Common.Updaters.Movies
+{
+    public interface IMovieLikedUpdater
+    {
+    }
+}

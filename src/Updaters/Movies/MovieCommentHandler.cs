@@ -1,0 +1,8 @@
+using Common.Updaters.Comments;
+
+namespace Common.Updaters.Movies
+{
+    public class MovieCommentHandler : IEntityCommentHandler
+    {
+    }
+}

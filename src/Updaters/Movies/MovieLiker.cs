@@ -1,0 +1,8 @@
+using Common.Updaters.Likers;
+
+namespace Common.Updaters.Movies
+{
+    public class MovieLiker : IEntityLiker
+    {
+    }
+}

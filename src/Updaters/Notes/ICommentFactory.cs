@@ -1,0 +1,6 @@
+namespace Common.Updaters.Notes
+{
+    public interface ICommentFactory
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Common.Updaters.Comments;
+
+namespace Common.Updaters.Persons
+{
+    public class PersonCommentHandler : IEntityCommentHandler
+    {
+    }
+}

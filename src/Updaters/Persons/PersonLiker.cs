@@ -1,0 +1,8 @@
+using Common.Updaters.Likers;
+
+namespace Common.Updaters.Persons
+{
+    public class PersonLiker : IEntityLiker
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Common.Updaters.Comments;
+
+namespace Common.Updaters.Series
+{
+    public class SeriesCommentHandler : IEntityCommentHandler
+    {
+    }
+}

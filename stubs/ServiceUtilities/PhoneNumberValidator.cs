@@ -1,0 +1,7 @@
+// Stand-in for the outside service utility library: only the types the container names, with no members.
+namespace Evrifen.Service.Utilities.PhoneNumber
+{
+    public class PhoneNumberValidator : IValidator
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the outside service utility library: only the types the container names, with no members.
+namespace Evrifen.Service.Utilities
+{
+    public enum ValidatorType
+    {
+        Email,
+        PhoneNumber
+    }
+}
