@@ -1,15 +1,11 @@
-using Common.Datas.CollectionFactories;
-using Common.SharedObject.Persons;
-
 namespace Common.Core.Searches
 {
     /// <summary>
-    /// Searches the stored persons.
+    /// Gives searchers over the stored persons.
     /// </summary>
     public class PersonsSearcherFactory : ISearcherFactory
     {
         // methods.............
-        public ISearcher CreateSearcher(string query) =>
-            new Searcher(query, CollectionFactory.GetCollection<Person>().FindAll());
+        public ISearcher CreateSearcher(string query) => new PersonsSearcher(query);
     }
 }

@@ -8,30 +8,28 @@ using Unity;
 namespace Common.Core.Searches
 {
     /// <summary>
-    /// Searches one query among the given items: the exact names first, then the names that start
-    /// with the query, then those that hold it.
+    /// Searches one query among the items the subclass loads: the exact names first, then the
+    /// names that start with the query, then those that hold it.
     /// </summary>
-    public class Searcher : ISearcher
+    public abstract class Searcher : ISearcher
     {
         // fields .............
         private readonly string _query;
-        private readonly IEnumerable<ILevelItemSearchable> _items;
 
         // data members........
         private List<Data> _results = new List<Data>();
 
         // Constructors........
-        public Searcher(string query, IEnumerable<ILevelItemSearchable> items)
+        protected Searcher(string query)
         {
             _query = query;
-            _items = items;
         }
 
         // methods.............
         public ISearcher Search()
         {
             var classifier = UnityContainerCommon.GetContainer().Resolve<ILevelItemSearchableClassifier>();
-            var items = _items.ToList();
+            var items = GetItems().ToList();
             _results = classifier.GetHighLevels(items, _query)
                 .Concat(classifier.GetMiddleLevels(items, _query))
                 .Concat(classifier.GetLowLevels(items, _query))
@@ -40,5 +38,7 @@ namespace Common.Core.Searches
         }
 
         public List<Data> GetResults() => _results;
+
+        protected abstract IEnumerable<ILevelItemSearchable> GetItems();
     }
 }
