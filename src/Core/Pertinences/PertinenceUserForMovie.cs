@@ -17,8 +17,6 @@ namespace Common.Core.Pertinences
         public int GetPertinence(UserConversations user, Cinema movie)
         {
             var links = user.MoviesLiked.Select(a => a.Link).Where(a => a != movie.GetLink()).ToList();
-            if (links.Count == 0) return 0;
-
             var actorIds = movie.Actors.Select(a => a.Id).ToList();
             return UnityContainerCommon.GetContainer().Resolve<IMoviesProvider>().GetMovies(links)
                 .Sum(a => a.Categories.Count(movie.Categories.Contains) + a.Actors.Count(p => actorIds.Contains(p.Id)));
