@@ -1,5 +1,3 @@
-using Common.SharedObject.Cinemas;
-
 namespace Common.Checkers.Duplicates
 {
     public interface IDuplicateChecker

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Common.Containers;
-using Common.Datas.CollectionFactories.Activities;
 using Common.Providers.Users;
 using Common.SharedObject.Conversations;
 using Unity;

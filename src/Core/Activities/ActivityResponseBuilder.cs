@@ -4,8 +4,6 @@ using System.Linq;
 using Common.Containers;
 using Common.Core.Activities.Models;
 using Common.Datas.CollectionFactories.Activities;
-using Common.SharedObject.Cinemas;
-using Common.SharedObject.Conversations;
 using NLog;
 using Unity;
 

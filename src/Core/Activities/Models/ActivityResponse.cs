@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Common.Core.Activities.Models;
 
 namespace Common.Core.Activities.Models
 {

@@ -1,4 +1,3 @@
-using Common.SharedObject.Persons;
 using System.Collections.Generic;
 
 namespace Common.Core.Searches.Classifiers
