@@ -8,7 +8,7 @@ namespace Common.Core.Critics
     /// </summary>
     public interface IEvaluateElementsFactory
     {
-        IEnumerable<EvaluateElement> GetElements(List<string> catgeories,
+        IEnumerable<EvaluateElement> GetElements(List<string> categories,
                List<string> actors);
     }
 }

@@ -8,7 +8,7 @@ namespace Common.Core.ImageRecorders
         string GetLocalPathFile();
         string GetPublicPathFile();
         /// <summary>
-        /// Creat local picture directories
+        /// Creates the local picture directories.
         /// </summary>
         void CreateLocalPath();
 
@@ -19,6 +19,6 @@ namespace Common.Core.ImageRecorders
         /// <summary>
         /// The parameter holds the file content as a Base64 string.
         /// </summary>
-        void SaveFilevByFtpFromBase64(string base64String);
+        void SaveFileByFtpFromBase64(string base64String);
     }
 }

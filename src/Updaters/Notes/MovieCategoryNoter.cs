@@ -5,7 +5,7 @@ using Common.SharedObject.Conversations;
 namespace Common.Updaters.Notes
 {
     /// <summary>
-    /// Writes a user's notes on the categorys of a movie.
+    /// Writes a user's notes on the categories of a movie.
     /// </summary>
     public class MovieCategoryNoter : MovieElementNoter
     {
