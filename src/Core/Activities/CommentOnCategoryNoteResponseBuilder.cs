@@ -54,10 +54,10 @@ namespace Common.Core.Activities
 
             // The finder is resolved by name per call, with the note owner injected as the "user"
             // constructor argument, so it searches that user's notes.
-            var catDto = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserMovieItem.ToString(), new ParameterOverride("user", categoryUser));
+            var categoryFinder = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserMovieItem.ToString(), new ParameterOverride("user", categoryUser));
             // Notes are found by the movie's link and the note id; a note that is gone yields
             // null.
-            var categoryNote = catDto.Find(movie.GetLink(), localActivity.CategoryNoteId);
+            var categoryNote = categoryFinder.Find(movie.GetLink(), localActivity.CategoryNoteId);
             if (categoryNote == null)
             {
                 Logger.Error($"activity with {localActivity.CategoryNoteId} exist but related categoryNote does longer exist");

@@ -56,10 +56,10 @@ namespace Common.Core.Activities
 
             // Resolved with the role finder name and the note owner injected as "user", so it
             // searches that user's role notes.
-            var roleDto = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserRoleLiked.ToString(), new ParameterOverride("user", roleUser));
+            var roleFinder = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserRoleLiked.ToString(), new ParameterOverride("user", roleUser));
             // The note is matched on the movie's link and the activity's RoleNote value; a note
             // that is gone yields null.
-            var roleNote = roleDto.Find(movie.GetLink(), localActivity.RoleNote);
+            var roleNote = roleFinder.Find(movie.GetLink(), localActivity.RoleNote);
             if (roleNote == null)
             {
                 Logger.Error($"activity with {localActivity.RoleNote} exist but related roleNote does longer exist");

@@ -49,8 +49,8 @@ namespace Common.Core.Activities
 
             // Resolved with the movie finder name and the note owner injected as "user", so it
             // searches that user's category notes.
-            var catDto = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserMovieItem.ToString(), new ParameterOverride("user", categoryUser));
-            var categoryNote = catDto.Find(movie.GetLink(), localActivity.CategoryNoteId);
+            var categoryFinder = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserMovieItem.ToString(), new ParameterOverride("user", categoryUser));
+            var categoryNote = categoryFinder.Find(movie.GetLink(), localActivity.CategoryNoteId);
             if (categoryNote == null)
             {
                 Logger.Error($"activity with {localActivity.CategoryNoteId} exist but related categoryNote does longer exist");

@@ -51,8 +51,8 @@ namespace Common.Core.Activities
 
             // Resolved with the role finder name and the note owner injected as "user", so it
             // searches that user's role notes.
-            var roleDto = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserRoleLiked.ToString(), new ParameterOverride("user", roleUser));
-            var roleNote = roleDto.Find(movie.GetLink(), localActivity.RoleNoteId);
+            var roleFinder = UnityContainerCommon.GetContainer().Resolve<IItemLikedFinder>(ItemLikedFinderType.UserRoleLiked.ToString(), new ParameterOverride("user", roleUser));
+            var roleNote = roleFinder.Find(movie.GetLink(), localActivity.RoleNoteId);
             if (roleNote == null)
             {
                 Logger.Error($"activity with {localActivity.RoleNoteId} exist but related roleNote does longer exist");
