@@ -10,6 +10,6 @@ namespace Common.Core.Activities
     public class ActivitiesMovieIdsExtractor : IActivitiesEntityIdsExtractor
     {
         // methods.............
-        public IEnumerable<string> GetUserIds(IEnumerable<ActivityData> data) => data.OfType<IActivityMovie>().Select(a => a.MovieId);
+        public IEnumerable<string> GetEntityIds(IEnumerable<ActivityData> data) => data.OfType<IActivityMovie>().Select(a => a.MovieId);
     }
 }

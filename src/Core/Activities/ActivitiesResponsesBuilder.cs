@@ -40,7 +40,7 @@ namespace Common.Core.Activities
             // Each loader is filled with the ids of the extractor of the same name.
             ICollection<IActivitiesBulkLoader> loaders = Enum.GetNames(typeof(ActivityEntityType))
                 .Select(name => container.Resolve<IActivitiesBulkLoader>(name)
-                    .Load(container.Resolve<IActivitiesEntityIdsExtractor>(name).GetUserIds(activities)))
+                    .Load(container.Resolve<IActivitiesEntityIdsExtractor>(name).GetEntityIds(activities)))
                 .ToList();
 
             var responses = new List<ActivityResponse>();

@@ -10,7 +10,7 @@ namespace Common.Core.Activities
     public class ActivitiesUserIdsExtractor : IActivitiesEntityIdsExtractor
     {
         // methods.............
-        public IEnumerable<string> GetUserIds(IEnumerable<ActivityData> data) => data.SelectMany(GetUserIds);
+        public IEnumerable<string> GetEntityIds(IEnumerable<ActivityData> data) => data.SelectMany(GetUserIds);
 
         private static IEnumerable<string> GetUserIds(ActivityData activity)
         {

@@ -8,7 +8,7 @@ namespace Common.Core.Activities
         /// <summary>
         /// Returns the loader itself so that GetEntityItem can be chained after the load.
         /// </summary>
-        IActivitiesBulkLoader Load(IEnumerable<string> userids);
+        IActivitiesBulkLoader Load(IEnumerable<string> entityIds);
         IActivityEntityItem GetEntityItem(string entityId);
     }
 }

@@ -8,6 +8,6 @@ namespace Common.Core.Activities
         /// <summary>
         /// Collects the entity ids a bulk loader should fetch for a batch of activities.
         /// </summary>
-        IEnumerable<string> GetUserIds(IEnumerable<ActivityData> data);
+        IEnumerable<string> GetEntityIds(IEnumerable<ActivityData> data);
     }
 }
